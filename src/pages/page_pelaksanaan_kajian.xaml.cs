@@ -1,0 +1,132 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Media;
+
+namespace AR_Plus.pages
+{
+    public partial class Page_Pelaksanaan_Kajian : Page
+    {
+        private MainWindow mainWindow;
+        public Page_Pelaksanaan_Kajian(MainWindow mainWindow)
+        {
+            InitializeComponent();
+            InitializeControls();
+
+            this.mainWindow = mainWindow;
+        }
+        private void InitializeControls()
+        {
+            // Populate Font Family ComboBox
+            cmbFontFamily.ItemsSource = Fonts.SystemFontFamilies.OrderBy(f => f.Source);
+
+            // Populate Font Size ComboBox
+            cmbFontSize.ItemsSource = new List<double> { 8, 9, 10, 11, 12, 14, 16, 18, 20, 22, 24, 26, 28, 36, 48, 72 };
+        }
+
+
+
+        private void CmbFontFamily_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (cmbFontFamily.SelectedItem != null)
+            {
+                if (rtbPeringkat1.IsFocused)
+                {
+                    rtbPeringkat1.Selection.ApplyPropertyValue(TextElement.FontFamilyProperty, cmbFontFamily.SelectedItem);
+                }
+                else if (rtbPeringkat2.IsFocused)
+                {
+                    rtbPeringkat2.Selection.ApplyPropertyValue(TextElement.FontFamilyProperty, cmbFontFamily.SelectedItem);
+                }
+                else if (rtbPeringkat3.IsFocused)
+                {
+                    rtbPeringkat3.Selection.ApplyPropertyValue(TextElement.FontFamilyProperty, cmbFontFamily.SelectedItem);
+                }
+                else if (rtbPeringkat4.IsFocused)
+                {
+                    rtbPeringkat4.Selection.ApplyPropertyValue(TextElement.FontFamilyProperty, cmbFontFamily.SelectedItem);
+                }
+            }
+        }
+
+        private void CmbFontSize_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            if (rtbPeringkat1.IsFocused)
+            {
+                rtbPeringkat1.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+            }
+            else if (rtbPeringkat2.IsFocused)
+            {
+                rtbPeringkat2.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+            }
+            else if (rtbPeringkat3.IsFocused)
+            {
+                rtbPeringkat3.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+            }
+            else if (rtbPeringkat4.IsFocused)
+            {
+                rtbPeringkat4.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+            }
+        }
+
+
+        private void rtbEditor_SelectionChanged(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void Button_Save_Click(object sender, RoutedEventArgs e)
+        {
+            mainWindow.SaveDocument();
+        }
+
+        private void References_Click(object sender, RoutedEventArgs e)
+        {
+            MainWindow.ShowReferenceWindow();
+        }
+
+        private void TextAlignment_Click(object sender, RoutedEventArgs e)
+        {
+            if (rtbPeringkat1.IsFocused)
+            {
+                FormatRTB(rtbPeringkat1);
+            }
+            else if (rtbPeringkat2.IsFocused)
+            {
+                FormatRTB(rtbPeringkat2);
+            }
+            else if (rtbPeringkat3.IsFocused)
+            {
+                FormatRTB(rtbPeringkat3);
+            }
+            else if (rtbPeringkat4.IsFocused)
+            {
+                FormatRTB(rtbPeringkat4);
+            }
+        }
+
+        public void FormatRTB(RichTextBox rtb)
+        {
+            TextRange textRange = new TextRange(rtb.Document.ContentStart, rtb.Document.ContentEnd);
+
+            string text = textRange.Text.Replace(Environment.NewLine, "");
+
+            rtb.Document.Blocks.Clear();
+
+            rtb.Document.Blocks.Add(new Paragraph(new Run(text)));
+        }
+
+        private void BtnLiterature_Click(object sender, RoutedEventArgs e)
+        {
+            MainWindow.ShowLiteratureWindow();
+        }
+
+        private void BtnReferences_Click(object sender, RoutedEventArgs e)
+        {
+            MainWindow.ShowReferenceWindow();
+        }
+    }
+
+}
