@@ -1,4 +1,3 @@
-using AR_Plus.Office;
 using System;
 using System.Collections.Generic;
 using System.Linq;

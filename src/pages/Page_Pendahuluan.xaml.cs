@@ -7,7 +7,6 @@ using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Markup;
 using System.Windows.Baml2006;
-using MaterialDesignThemes.Wpf;
 using System.Data;
 using System.Windows.Forms;
 
