@@ -338,7 +338,7 @@ namespace AR_Plus
                         oPage_Dapatan_Kajian.datagrid.Items.Refresh();
                     }
 
-                    DataTable ReadDataGrid2 = Helper.DataTableFromTextFile(path + "//DapatanGrid2.txt", Constants.searchStringSecondGrid);
+                    DataTable ReadDataGrid2 = Helper.DataTableFromTextFile(path + "//DapatanGrid2.txt", Constants.searchStringFirstGrid);
                     if (ReadDataGrid2 != null)
                     {
                         oPage_Dapatan_Kajian.datagrid1.ItemsSource = null;
@@ -926,7 +926,7 @@ namespace AR_Plus
 
         private void MenuItem_Click_doaj(object sender, RoutedEventArgs e)
         {
-            Process.Start("http://www.daoj.org");
+            Process.Start("http://www.doaj.org");
         }
 
         private void MenuItem_Click_mycite(object sender, RoutedEventArgs e)
