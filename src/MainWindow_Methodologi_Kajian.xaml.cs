@@ -56,15 +56,15 @@ namespace AR_Plus.pages
         {
             if (rtbKaedah1.IsFocused)
             {
-                rtbKaedah1.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbKaedah1, cmbFontSize.Text);
             }
             else if (rtbKaedah2.IsFocused)
             {
-                rtbKaedah2.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbKaedah2, cmbFontSize.Text);
             }
             else if (rtbKaedah3.IsFocused)
             {
-                rtbKaedah3.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbKaedah3, cmbFontSize.Text);
             }
         }
 

@@ -13,5 +13,15 @@ namespace AR_Plus
                 block.TextAlignment = TextAlignment.Justify;
             }
         }
+
+        // What the size box holds is applied only when it is a valid font size
+        public static void ApplyFontSize(RichTextBox rtb, string text)
+        {
+            double size;
+            if (double.TryParse(text, out size) && TextElement.FontSizeProperty.IsValidValue(size))
+            {
+                rtb.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, size);
+            }
+        }
     }
 }

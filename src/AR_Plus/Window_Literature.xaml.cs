@@ -47,7 +47,7 @@ namespace AR_Plus
         {
             if (rtbLiterature.IsFocused)
             {
-                rtbLiterature.Selection.ApplyPropertyValue(Inline.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbLiterature, cmbFontSize.Text);
             }
         }
         private void rtbEditor_SelectionChanged(object sender, RoutedEventArgs e)

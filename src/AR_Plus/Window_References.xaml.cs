@@ -64,7 +64,7 @@ namespace AR_Plus
         {
             if (rtbReferences.IsFocused)
             {
-                rtbReferences.Selection.ApplyPropertyValue(Inline.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbReferences, cmbFontSize.Text);
             }
         }
         public void Window_Closing(object sender, CancelEventArgs e)

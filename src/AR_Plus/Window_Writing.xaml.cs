@@ -46,7 +46,7 @@ namespace AR_Plus
         {
             if (rtbWriting.IsFocused)
             {
-                rtbWriting.Selection.ApplyPropertyValue(Inline.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbWriting, cmbFontSize.Text);
             }
         }
         private void rtbEditor_SelectionChanged(object sender, RoutedEventArgs e)

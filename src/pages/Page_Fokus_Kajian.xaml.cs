@@ -39,7 +39,7 @@ namespace AR_Plus.pages
         {
             if (rtbFocusKajian.IsFocused)
             {
-                rtbFocusKajian.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbFocusKajian, cmbFontSize.Text);
             }
         }
 

@@ -47,11 +47,11 @@ namespace AR_Plus.pages
         {
             if (rtbRumusan.IsFocused)
             {
-                rtbRumusan.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbRumusan, cmbFontSize.Text);
             }
             else if (rtbCadangan.IsFocused)
             {
-                rtbCadangan.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbCadangan, cmbFontSize.Text);
             }
         }
         private void RtbIntroduction_TextChanged(object sender, TextChangedEventArgs e)

@@ -51,15 +51,15 @@ namespace AR_Plus.pages
         {
             if (rtbObjektif.IsFocused)
             {
-                rtbObjektif.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbObjektif, cmbFontSize.Text);
             }
             else if (rtbObjektif_Khusus.IsFocused)
             {
-                rtbObjektif_Khusus.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbObjektif_Khusus, cmbFontSize.Text);
             }
             else if (rtbSOALAN_KAJIAN.IsFocused)
             {
-                rtbSOALAN_KAJIAN.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbSOALAN_KAJIAN, cmbFontSize.Text);
             }
         }
         private void RtbIntroduction_TextChanged(object sender, TextChangedEventArgs e)

@@ -52,11 +52,11 @@ namespace AR_Plus.pages
         {
             if (rtbIntroduction.IsFocused)
             {
-                rtbIntroduction.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbIntroduction, cmbFontSize.Text);
             }
             else if (rtbKonteks.IsFocused)
             {
-                rtbKonteks.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbKonteks, cmbFontSize.Text);
             }
         }
 

@@ -56,19 +56,19 @@ namespace AR_Plus.pages
         {
             if (rtbPeringkat1.IsFocused)
             {
-                rtbPeringkat1.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbPeringkat1, cmbFontSize.Text);
             }
             else if (rtbPeringkat2.IsFocused)
             {
-                rtbPeringkat2.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbPeringkat2, cmbFontSize.Text);
             }
             else if (rtbPeringkat3.IsFocused)
             {
-                rtbPeringkat3.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbPeringkat3, cmbFontSize.Text);
             }
             else if (rtbPeringkat4.IsFocused)
             {
-                rtbPeringkat4.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbPeringkat4, cmbFontSize.Text);
             }
         }
 

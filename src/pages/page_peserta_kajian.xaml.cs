@@ -41,7 +41,7 @@ namespace AR_Plus.pages
         {
             if (rtbPeserta.IsFocused)
             {
-                rtbPeserta.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbPeserta, cmbFontSize.Text);
             }
         }
         private void Button_Save_Click(object sender, RoutedEventArgs e)

@@ -41,7 +41,7 @@ namespace AR_Plus.pages
         {
             if (rtbPungutan.IsFocused)
             {
-                rtbPungutan.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);            
+                RtbUtilities.ApplyFontSize(rtbPungutan, cmbFontSize.Text);            
             }
         }
 

@@ -49,11 +49,11 @@ namespace AR_Plus.pages
         {
             if (rtbAbstrak.IsFocused)
             {
-                rtbAbstrak.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbAbstrak, cmbFontSize.Text);
             }
             else if (rtbKeywords.IsFocused)
             {
-                rtbKeywords.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbKeywords, cmbFontSize.Text);
             }
         }
 

@@ -45,7 +45,7 @@ namespace AR_Plus.pages
 
         private void CmbFontSize_TextChanged(object sender, TextChangedEventArgs e)
         {
-            rtbTitle.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+            RtbUtilities.ApplyFontSize(rtbTitle, cmbFontSize.Text);
         }
 
         private void rtbTitle_SelectionChanged(object sender, RoutedEventArgs e)
@@ -63,7 +63,7 @@ namespace AR_Plus.pages
             cmbFontFamily.SelectedItem = temp;
 
             temp = rtbTitle.Selection.GetPropertyValue(Inline.FontSizeProperty);
-            cmbFontSize.Text = temp.ToString();
+            cmbFontSize.Text = temp == DependencyProperty.UnsetValue ? "" : temp.ToString();
 
             foreach(Block Block in rtbTitle.Document.Blocks)
             {
@@ -90,7 +90,10 @@ namespace AR_Plus.pages
         
         private void ButtonAuthorsRemove_Click(object sender, RoutedEventArgs e)
         {
-            ListAuthors.Items.Remove(TextBox_Author.Text);
+            if (ListAuthors.SelectedItem == null)
+            {
+                ListAuthors.Items.Remove(TextBox_Author.Text);
+            }
 
             if (ListAuthors.SelectedItem != null)
             {

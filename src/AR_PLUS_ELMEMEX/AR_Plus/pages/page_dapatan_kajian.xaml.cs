@@ -77,23 +77,23 @@ namespace AR_Plus.pages
         {
             if (rtbDapatan_pemerhatian.IsFocused)
             {
-                rtbDapatan_pemerhatian.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbDapatan_pemerhatian, cmbFontSize.Text);
             }
             else if (rtbDapatan_Pradanpos.IsFocused)
             {
-                rtbDapatan_Pradanpos.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbDapatan_Pradanpos, cmbFontSize.Text);
             }
             else if (rtbDapatan_analisis_dokumen.IsFocused)
             {
-                rtbDapatan_analisis_dokumen.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbDapatan_analisis_dokumen, cmbFontSize.Text);
             }
             else if (rtbDapatan_analisis_soal_selidik.IsFocused)
             {
-                rtbDapatan_analisis_soal_selidik.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbDapatan_analisis_soal_selidik, cmbFontSize.Text);
             }
             else if (rtbRUMUSAN_REFLEKSI_DAPATAN.IsFocused)
             {
-                rtbRUMUSAN_REFLEKSI_DAPATAN.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbRUMUSAN_REFLEKSI_DAPATAN, cmbFontSize.Text);
             }
         }
 

@@ -47,7 +47,7 @@ namespace AR_Plus.pages
         {
             if (rtbRefleksi.IsFocused)
             {
-                rtbRefleksi.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                RtbUtilities.ApplyFontSize(rtbRefleksi, cmbFontSize.Text);
             }
         }
 
