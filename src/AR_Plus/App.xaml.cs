@@ -31,8 +31,8 @@ namespace AR_Plus
                 if (Current.Properties[0] != null && Current.Properties[1] != null && Current.Properties[2] != null)
                 {
                     userWriter.WriteLine(Current.Properties[0].ToString());
-                    userWriter.WriteLine(Current.Properties[1].ToString());
-                    userWriter.WriteLine(Current.Properties[2].ToString());
+                    userWriter.WriteLine(Login.Protect(Current.Properties[1].ToString()));
+                    userWriter.WriteLine(Login.Protect(Current.Properties[2].ToString()));
                 }
                 userWriter.Flush();
                 userWriter.Close();

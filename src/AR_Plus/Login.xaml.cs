@@ -1,5 +1,8 @@
+using System;
 using System.IO;
 using System.IO.IsolatedStorage;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows;
 
 namespace AR_Plus
@@ -26,8 +29,26 @@ namespace AR_Plus
             using (StreamReader reader = new StreamReader(new IsolatedStorageFileStream("isotest", FileMode.Open, f)))
             {
                 TextBox_Username.Text = reader.ReadLine();
-                PasswordBox_Password.Password = reader.ReadLine();
+                try
+                {
+                    PasswordBox_Password.Password = Unprotect(reader.ReadLine());
+                }
+                catch (Exception)
+                {
+                    // saved before the password was encrypted: it is typed again
+                }
             }
+        }
+
+        // The saved password and token are encrypted for the current Windows user
+        internal static string Protect(string text)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(text), null, DataProtectionScope.CurrentUser));
+        }
+
+        internal static string Unprotect(string text)
+        {
+            return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(text), null, DataProtectionScope.CurrentUser));
         }
 
         private void BtnLogin_Click(object sender, RoutedEventArgs e)

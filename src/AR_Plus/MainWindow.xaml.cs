@@ -94,7 +94,7 @@ namespace AR_Plus
                 SaveMasterFile();
                 Environment.Exit(0);
             }
-            else if (dlgresult == false)
+            else
                 e.Cancel = true;
         }
         #endregion
@@ -394,8 +394,8 @@ namespace AR_Plus
                 if (App.Current.Properties[Constants.kUsername] != null && App.Current.Properties[Constants.kPassword] != null)
                 {
                     write_to_log.WriteLine(App.Current.Properties[Constants.kUsername].ToString());
-                    write_to_log.WriteLine(App.Current.Properties[Constants.kPassword].ToString());
-                    write_to_log.WriteLine(App.Current.Properties[Constants.kAuthToken].ToString());
+                    write_to_log.WriteLine(Login.Protect(App.Current.Properties[Constants.kPassword].ToString()));
+                    write_to_log.WriteLine(Login.Protect(App.Current.Properties[Constants.kAuthToken].ToString()));
                 }
                 write_to_log.Flush();
                 write_to_log.Close();
@@ -1085,9 +1085,9 @@ namespace AR_Plus
                 if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     aDoc.SaveAs(saveFileDialog1.FileName, WdSaveFormat.wdFormatDocumentDefault);
+                    new MessageBoxCustom("You have saved this document as:\n" + saveFileDialog1.FileName,
+                   MessageType.Success, MessageButtons.Ok).ShowDialog();
                 }
-                new MessageBoxCustom("You have saved this document as:\n" + saveFileDialog1.FileName,
-               MessageType.Success, MessageButtons.Ok).ShowDialog();
             }
             catch (System.Exception err)
             {
@@ -1108,8 +1108,9 @@ namespace AR_Plus
         {
             try
             {
-                new MessageBoxCustom("Are you sure want to delete the existing project ??",
-              MessageType.Success, MessageButtons.Ok).ShowDialog();
+                if (new MessageBoxCustom("Are you sure want to delete the existing project ??",
+              MessageType.Confirmation, MessageButtons.YesNo).ShowDialog() != true)
+                    return;
                 String path = AppDomain.CurrentDomain.BaseDirectory + @"\Master";
                 if (Directory.Exists(path))
                 {
