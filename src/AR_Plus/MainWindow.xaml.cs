@@ -50,7 +50,7 @@ namespace AR_Plus
         public static RichTextBoxPrintCtrl gRichtextbox;
         public static Window_References window_References;
         public static Window_Literature window_Literature;
-        public static Window_Literature_1 window_Literature_1;
+        public static Window_Literature window_Literature_1;
         public static Window_Writing window_Writing;
         private String tempOutputfile = AppDomain.CurrentDomain.BaseDirectory + "\\temp.rtf";
         private System.Windows.Threading.DispatcherTimer dispatcherTimer = new System.Windows.Threading.DispatcherTimer();
@@ -76,7 +76,7 @@ namespace AR_Plus
             oPage_Reference = new pages.Page_Reference(this);            
             window_References = new Window_References(this);
             window_Literature = new Window_Literature(this);
-            window_Literature_1 = new Window_Literature_1(this);
+            window_Literature_1 = new Window_Literature(this);
             window_Writing = new Window_Writing(this);
             Closing += Window_Closed;
             dispatcherTimer.Tick += new EventHandler(DispatcherAutoSaver_Tick);
