@@ -388,17 +388,17 @@ namespace AR_Plus
             try
             {
                 IsolatedStorageFile f = IsolatedStorageFile.GetUserStoreForAssembly();
-                StreamWriter write_to_log = new StreamWriter(new IsolatedStorageFileStream("isotest",
+                StreamWriter userWriter = new StreamWriter(new IsolatedStorageFileStream("isotest",
                        FileMode.Create, f));
 
                 if (App.Current.Properties[Constants.kUsername] != null && App.Current.Properties[Constants.kPassword] != null)
                 {
-                    write_to_log.WriteLine(App.Current.Properties[Constants.kUsername].ToString());
-                    write_to_log.WriteLine(Login.Protect(App.Current.Properties[Constants.kPassword].ToString()));
-                    write_to_log.WriteLine(Login.Protect(App.Current.Properties[Constants.kAuthToken].ToString()));
+                    userWriter.WriteLine(App.Current.Properties[Constants.kUsername].ToString());
+                    userWriter.WriteLine(Login.Protect(App.Current.Properties[Constants.kPassword].ToString()));
+                    userWriter.WriteLine(Login.Protect(App.Current.Properties[Constants.kAuthToken].ToString()));
                 }
-                write_to_log.Flush();
-                write_to_log.Close();
+                userWriter.Flush();
+                userWriter.Close();
             }
             catch (System.Security.SecurityException e)
             {
@@ -864,8 +864,8 @@ namespace AR_Plus
         
         private void Label_MouseLeftButtonDown_Calendar(object sender, MouseButtonEventArgs e)
         {
-            pages.Page_Calendar oPage_Buat_Pemakanan = new pages.Page_Calendar();
-            this.pageContainer.Content = oPage_Buat_Pemakanan;
+            pages.Page_Calendar oPage_Calendar = new pages.Page_Calendar();
+            this.pageContainer.Content = oPage_Calendar;
         }
 
        

@@ -85,10 +85,10 @@ namespace AR_Plus.pages
             try
             {
                 string tab = "";
-                object missingValue;
-                object MisssingValue2;
+                object numRows;
+                object numColumns;
 
-                if (GridCalculations.GetGridData(datagrid, ref tab, out missingValue, out MisssingValue2))
+                if (GridCalculations.GetGridData(datagrid, ref tab, out numRows, out numColumns))
                 {
                     return;
                 }
@@ -97,9 +97,9 @@ namespace AR_Plus.pages
                 wordApp = new Word.Application();
 
                 Word.Documents doccol = wordApp.Documents;
-                object jobReportDoc = filename;
+                object oFileName = filename;
 
-                oDoc = doccol.Open(ref jobReportDoc, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                oDoc = doccol.Open(ref oFileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
 
                 wordApp.Visible = false;
 
@@ -123,7 +123,7 @@ namespace AR_Plus.pages
 
                 // Set Numbers of columns and rows in Word Table which is grid one
                 object Seperator = Word.WdTableFieldSeparator.wdSeparateByTabs;
-                MyRange.ConvertToTable(ref Seperator, ref missingValue, ref MisssingValue2, ref missing, ref missing, ref missing,
+                MyRange.ConvertToTable(ref Seperator, ref numRows, ref numColumns, ref missing, ref missing, ref missing,
                 ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
 
                 //enable borders
