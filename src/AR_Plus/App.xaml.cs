@@ -28,11 +28,11 @@ namespace AR_Plus
 
                 StreamWriter userWriter = new StreamWriter(userStream);
 
-                if (Current.Properties[0] != null && Current.Properties[1] != null && Current.Properties[2] != null)
+                if (Current.Properties[Constants.kUsername] != null && Current.Properties[Constants.kPassword] != null && Current.Properties[Constants.kAuthToken] != null)
                 {
-                    userWriter.WriteLine(Current.Properties[0].ToString());
-                    userWriter.WriteLine(Login.Protect(Current.Properties[1].ToString()));
-                    userWriter.WriteLine(Login.Protect(Current.Properties[2].ToString()));
+                    userWriter.WriteLine(Current.Properties[Constants.kUsername].ToString());
+                    userWriter.WriteLine(Login.Protect(Current.Properties[Constants.kPassword].ToString()));
+                    userWriter.WriteLine(Login.Protect(Current.Properties[Constants.kAuthToken].ToString()));
                 }
                 userWriter.Flush();
                 userWriter.Close();
