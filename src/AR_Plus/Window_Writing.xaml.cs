@@ -82,10 +82,9 @@ namespace AR_Plus
         {
             //Text, Absatz Umbruch entfernen, Rest von Formatierungen entfernen.
             var range = new TextRange(rtb.Document.ContentStart, rtb.Document.ContentEnd);
-            string txt = range.Text;
-            string _txt = txt.Replace(Environment.NewLine, "");
+            string txt = range.Text.Replace(Environment.NewLine, "");
             rtb.Document.Blocks.Clear();
-            rtb.Document.Blocks.Add(new Paragraph(new Run(_txt)));
+            rtb.Document.Blocks.Add(new Paragraph(new Run(txt)));
         }
     }
 }

@@ -53,8 +53,7 @@ namespace AR_Plus.Utilities
                 GetQuotes();
             }
 
-            String sRight = sQuotes.Length > 0 ? sQuotes.Remove(0, 1) : sQuotes;
-            sQuotes = sRight;
+            sQuotes = sQuotes.Length > 0 ? sQuotes.Remove(0, 1) : sQuotes;
             mainWindow.Quotes.Text = sQuotes;
         }
     }
