@@ -391,7 +391,7 @@ namespace AR_Plus
                 StreamWriter userWriter = new StreamWriter(new IsolatedStorageFileStream("isotest",
                        FileMode.Create, f));
 
-                if (App.Current.Properties[Constants.kUsername] != null && App.Current.Properties[Constants.kPassword] != null)
+                if (App.Current.Properties[Constants.kUsername] != null && App.Current.Properties[Constants.kPassword] != null && App.Current.Properties[Constants.kAuthToken] != null)
                 {
                     userWriter.WriteLine(App.Current.Properties[Constants.kUsername].ToString());
                     userWriter.WriteLine(Login.Protect(App.Current.Properties[Constants.kPassword].ToString()));
@@ -1216,9 +1216,10 @@ namespace AR_Plus
                     window_References.rtbReferences.Document.Blocks.Clear();
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception err)
             {
-
+                new MessageBoxCustom("Exception occured:\n" + err.Message.ToString(),
+               MessageType.Error, MessageButtons.Ok).ShowDialog();
             }
         }
 

@@ -109,11 +109,11 @@ namespace AR_Plus.pages
                 object missing = Type.Missing;
 
                 // Calling find method for searching text for first table entry.
-                findText.Execute(ref findText_str, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
+                bool found = findText.Execute(ref findText_str, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
 
                 Word.Range MyRange = oDoc.Content.Application.Selection.Range;
 
-                if (MyRange.Text == null)
+                if (!found || MyRange.Text == null)
                 {
                     CloseApp(wordApp, oDoc);
                     return;
